@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 
 namespace SelreRia.ElementExtentions.StorageClasses;

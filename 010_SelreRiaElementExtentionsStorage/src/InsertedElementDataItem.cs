@@ -1,0 +1,12 @@
+using Autodesk.Revit.DB;
+
+namespace SelreRia.ElementExtentions.StorageClasses;
+
+/// <summary>
+/// An inserted element and the element it was inserted for.
+/// </summary>
+public class InsertedElementDataItem
+{
+    public Element RelatedElement { get; set; }
+    public Element InsertedElement { get; set; }
+}

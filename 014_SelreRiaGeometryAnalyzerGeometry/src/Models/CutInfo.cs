@@ -1,0 +1,9 @@
+namespace SelreRia.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// A cut found on an element.
+    /// </summary>
+    public class CutInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SelreRia.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// A face found on an element.
+    /// </summary>
+    public class FaceInfo
+    {
+    }
+}

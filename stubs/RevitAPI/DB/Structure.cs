@@ -1,0 +1,13 @@
+// Stand-in for Revit's Autodesk.Revit.DB.Structure enumerations.
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralType
+    {
+        NonStructural,
+        Beam,
+        Brace,
+        Column,
+        Footing,
+        UnknownFraming
+    }
+}
