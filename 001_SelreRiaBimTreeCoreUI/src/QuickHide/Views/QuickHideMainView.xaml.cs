@@ -6,7 +6,6 @@ using System.Windows;
 using Page = System.Windows.Controls.Page;
 using Grid = System.Windows.Controls.Grid;
 using Autodesk.Revit.DB;
-using SelreRia.CommonControls.UI.RepositoriesUI.RepositoryManager.Views;
 using Autodesk.Revit.UI;
 
 namespace SelreRia.BimTreeCore.UI.QuickHide.Views;

@@ -1,0 +1,9 @@
+namespace SelreRia.HelpWindow.ToolTipModlessWindow
+{
+    /// <summary>
+    /// Constructed by the preloader so that this library is loaded before any XAML uses it.
+    /// </summary>
+    public class HelpItem
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SelreRia.Microsoft.Xaml.Behaviors.Media
+{
+    /// <summary>
+    /// Constructed by the preloader so that this library is loaded before any XAML uses it.
+    /// </summary>
+    public class PlaySoundAction
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SelreRia.Wpf.Common
+{
+    /// <summary>
+    /// Constructed by the preloader so that this library is loaded before any XAML uses it.
+    /// </summary>
+    public class Preload
+    {
+    }
+}

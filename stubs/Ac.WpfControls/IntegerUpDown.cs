@@ -1,0 +1,8 @@
+// Stand-in for the IntegerUpDown control of the Ac.WpfControls library: the preloader only constructs
+// it to load the library.
+namespace Ac.WpfControls
+{
+    public class IntegerUpDown
+    {
+    }
+}
