@@ -28,6 +28,25 @@ namespace Autodesk.Revit.DB
         public string UniqueId { get; internal set; }
         public Document Document { get; internal set; }
         public virtual string Name { get; set; }
+
+        /// <summary>
+        /// Set by the one playing the host, where Revit would place the element.
+        /// </summary>
+        public Location Location { get; set; }
+    }
+
+    public class Location
+    {
+    }
+
+    public class LocationCurve : Location
+    {
+        public LocationCurve(Curve curve)
+        {
+            Curve = curve;
+        }
+
+        public Curve Curve { get; }
     }
 
     public class ElementType : Element

@@ -86,6 +86,27 @@ namespace Autodesk.Revit.DB
             return new Transform { Origin = vector, BasisX = XYZ.BasisX, BasisY = XYZ.BasisY, BasisZ = XYZ.BasisZ };
         }
 
+        public Transform Inverse
+        {
+            get
+            {
+                // The rows of the inverse basis are the cross products of the columns, over the determinant.
+                var determinant = BasisX.DotProduct(BasisY.CrossProduct(BasisZ));
+                var rowX = BasisY.CrossProduct(BasisZ) * (1 / determinant);
+                var rowY = BasisZ.CrossProduct(BasisX) * (1 / determinant);
+                var rowZ = BasisX.CrossProduct(BasisY) * (1 / determinant);
+                var inverse = new Transform
+                {
+                    BasisX = new XYZ(rowX.X, rowY.X, rowZ.X),
+                    BasisY = new XYZ(rowX.Y, rowY.Y, rowZ.Y),
+                    BasisZ = new XYZ(rowX.Z, rowY.Z, rowZ.Z),
+                    Origin = XYZ.Zero
+                };
+                inverse.Origin = -inverse.OfVector(Origin);
+                return inverse;
+            }
+        }
+
         public XYZ OfVector(XYZ vector) => BasisX * vector.X + BasisY * vector.Y + BasisZ * vector.Z;
 
         public XYZ OfPoint(XYZ point) => Origin + OfVector(point);
