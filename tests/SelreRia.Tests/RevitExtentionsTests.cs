@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
 using SelreRia.Revit.Extentions.Calculate.Heating;
@@ -9,22 +8,14 @@ using Xunit;
 
 namespace SelreRia.Tests
 {
+    [Collection(ConsoleOutput.Collection)]
     public class RevitExtentionsTests
     {
         private static FailureProcessingResult Preprocess(FailureMessageAccessor failure, out string shown)
         {
-            var console = Console.Out;
-            var output = new StringWriter();
-            Console.SetOut(output);
-            try
-            {
-                return new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(new[] { failure }));
-            }
-            finally
-            {
-                Console.SetOut(console);
-                shown = output.ToString();
-            }
+            var result = FailureProcessingResult.Continue;
+            shown = ConsoleOutput.Of(() => result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(new[] { failure })));
+            return result;
         }
 
         [Fact]

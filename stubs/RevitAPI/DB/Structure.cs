@@ -10,4 +10,10 @@ namespace Autodesk.Revit.DB.Structure
         Footing,
         UnknownFraming
     }
+
+    public enum RebarStyle
+    {
+        Standard,
+        StirrupTie
+    }
 }

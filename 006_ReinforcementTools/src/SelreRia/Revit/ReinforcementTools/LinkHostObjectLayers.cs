@@ -10,7 +10,6 @@ using SelreRia.Revit.ReinforcementTools.RebarHost.ViewModel;
 using SelreRia.Revit.ReinforcementTools.RebarHost.ViewModelHybrid;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using Prism.Mvvm;
 using System;
 using System.Windows;
 
