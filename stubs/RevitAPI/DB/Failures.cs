@@ -13,16 +13,13 @@ namespace Autodesk.Revit.DB
     public enum FailureProcessingResult
     {
         Continue,
-        ProceedWithRollBack,
-        ProceedWithCommit,
-        WaitForUserInput
+        ProceedWithRollBack
     }
 
     public enum FailureResolutionType
     {
         Default,
         DeleteElements,
-        DetachElements,
         FixElements
     }
 

@@ -5,10 +5,7 @@ namespace Autodesk.Revit.DB.Structure
     {
         NonStructural,
         Beam,
-        Brace,
-        Column,
-        Footing,
-        UnknownFraming
+        Column
     }
 
     public enum RebarStyle

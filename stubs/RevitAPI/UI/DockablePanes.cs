@@ -12,12 +12,8 @@ namespace Autodesk.Revit.UI
 
     public enum DockPosition
     {
-        Top,
-        Left,
-        Right,
-        Bottom,
-        Floating,
-        Tabbed
+        Tabbed,
+        Floating
     }
 
     public class DockablePaneState

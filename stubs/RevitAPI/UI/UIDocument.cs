@@ -7,9 +7,8 @@ namespace Autodesk.Revit.UI
 {
     public enum Result
     {
-        Cancelled = 1,
-        Succeeded = 0,
-        Failed = -1
+        Succeeded,
+        Failed
     }
 
     public class UIDocument
