@@ -12,7 +12,10 @@ namespace SelreRia.CommonControls.UI.TreeConfiguration
         public static readonly DependencyProperty TemplateKeyProperty = DependencyProperty.RegisterAttached(
             "TemplateKey", typeof(string), typeof(TreeConfigMainWindow),
             new PropertyMetadata(null, (presenter, e) =>
-                ((FrameworkElement)presenter).SetResourceReference(ContentPresenter.ContentTemplateProperty, e.NewValue)));
+            {
+                if (e.NewValue != null)
+                    ((FrameworkElement)presenter).SetResourceReference(ContentPresenter.ContentTemplateProperty, e.NewValue);
+            }));
 
         public TreeConfigMainWindow()
         {
