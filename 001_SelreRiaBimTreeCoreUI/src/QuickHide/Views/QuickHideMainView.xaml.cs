@@ -27,6 +27,7 @@ public partial class QuickHideMainView : Page, IDockablePaneProvider
         // Without a parent view, ViewLoaded runs now instead of waiting for Loaded.
         if (bimModel.ParentView == null)
         {
+            Loaded -= MainView_Loaded;
             ((QuickHideRepresenterModel)DataContext).ViewLoaded();
         }
     }
