@@ -11,14 +11,10 @@ namespace SelreRia.SmartBrowser.Mui
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetString(string mlCode, string defaultValue= "")
         {
-            string traduccion;
-            Assembly asm;
-
             // Strings resolve against this assembly, unlike the arguments overload, which resolves
             // against the caller's.
-            asm = Assembly.GetExecutingAssembly();
-            traduccion = Ac.Mui.Localization.GetString(asm, mlCode, defaultValue);
-            return traduccion;
+            Assembly asm = Assembly.GetExecutingAssembly();
+            return Ac.Mui.Localization.GetString(asm, mlCode, defaultValue);
         }
 
         /// <summary>

@@ -17,9 +17,9 @@ namespace SelreRia.Wpf.Preload
       new SelreRia.HelpWindow.ToolTipModlessWindow.HelpItem();
       new SelreRia.Microsoft.Xaml.Behaviors.Media.PlaySoundAction();
 
-      // The event is created only to load the telemetry library; the local is never read and the
-      // arguments only need to be accepted by Create.
-      var e = SelreRia.DataAnalytics.TelemetryEvent.Create("dummy", "dummy", 1);
+      // The event is created only to load the telemetry library; the arguments only need to be
+      // accepted by Create.
+      SelreRia.DataAnalytics.TelemetryEvent.Create("dummy", "dummy", 1);
     }
     #endregion
   }

@@ -28,7 +28,7 @@ public partial class QuickHideMainView : Page, IDockablePaneProvider
         if (bimModel.ParentView == null)
         {
             Loaded -= MainView_Loaded;
-            ((QuickHideRepresenterModel)DataContext).ViewLoaded();
+            bimModel.ViewLoaded();
         }
     }
 
