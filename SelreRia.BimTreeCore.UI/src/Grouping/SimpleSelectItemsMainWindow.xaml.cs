@@ -39,10 +39,10 @@ public partial class SimpleSelectItemsMainWindow : Window
         vm.CloseView(true);
     }
 
-    public void CloseView(bool b)
+    public void CloseView(bool dialogResult)
     {
         // WPF only allows setting DialogResult on a window opened with ShowDialog.
-        DialogResult = b;
+        DialogResult = dialogResult;
         ((ViewModelBase)DataContext).Close -= CloseView;
         Close();
     }

@@ -40,10 +40,10 @@ namespace SelreRia.BimTreeCore.UI.TreeOrganizerViews
             viewModel.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
             // Throws unless the window was shown with ShowDialog.
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }

@@ -40,10 +40,10 @@ namespace SelreRia.BimTreeCore.UI.TreeOrganizerViews
             viewModel.CloseView(true);
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
             // Only valid for a window opened with ShowDialog; otherwise WPF throws.
-            DialogResult = b;
+            DialogResult = dialogResult;
             ((ViewModelBase)DataContext).Close -= CloseView;
             Close();
         }

@@ -53,7 +53,7 @@ public partial class QuickHideMainView : Page, IDockablePaneProvider
         vm.Close -= CloseView;
         vm.CloseView(true);
     }
-    private void CloseView(bool b)
+    private void CloseView(bool dialogResult)
     {
         ((QuickHideRepresenterModel)DataContext).Close -= CloseView;
     }

@@ -7,9 +7,9 @@ namespace SelreRia.Revit.Extentions.Common.Controls
         /// <summary>
         /// Compares by defaultIndex alone, ignoring currentIndex and check; a null row throws.
         /// </summary>
-        public int Compare(ListViewFieldsOrderListClass index1, ListViewFieldsOrderListClass index2)
+        public int Compare(ListViewFieldsOrderListClass row1, ListViewFieldsOrderListClass row2)
         {
-            return index1.defaultIndex.CompareTo(index2.defaultIndex);
+            return row1.defaultIndex.CompareTo(row2.defaultIndex);
         }
     }
 }

@@ -32,16 +32,16 @@ namespace SelreRia.Revit.ReinforcementTools
 
             //Get selected wall type if exists
             var selectElements = uiDoc.GetElementsFromSelection();
-            HostObjectAttrbutesAndLayerInfo wt = null;
+            HostObjectAttrbutesAndLayerInfo selectedEntry = null;
             // Only the first selected element is checked; if it is not a Wall, or nothing is
             // selected, the dialog opens with no preselection.
             if (selectElements.Count > 0 && selectElements[0] is Wall)
             {
                 // FindInConfig may return null when the selected wall's type is not in the config,
                 // which also means no preselection.
-                wt = allStructuralWallTypes.FindInConfig((selectElements[0] as Wall).WallType);
+                selectedEntry = allStructuralWallTypes.FindInConfig((selectElements[0] as Wall).WallType);
             }
-            Config configWindow = new Config(uiDoc.Document, allStructuralWallTypes, wt);
+            Config configWindow = new Config(uiDoc.Document, allStructuralWallTypes, selectedEntry);
             configWindow.SetTitle(windowTitle);
 
             // All three link dialogs bind to the same settings file, so they share one stored
@@ -76,14 +76,14 @@ namespace SelreRia.Revit.ReinforcementTools
 
             //Get selected beam if exists
             var selectElements = uiDoc.GetElementsFromSelection();
-            RebarHostAndConfigInfoVM wt = null;
+            RebarHostAndConfigInfoVM selectedEntry = null;
             // Any FamilyInstance passes this check; FindInConfig decides whether it matches a beam
             // host in the config.
             if (selectElements.Count > 0 && selectElements[0] is FamilyInstance)
             {
-                wt = allRebarBeamHosts.FindInConfig(selectElements[0] as FamilyInstance);
+                selectedEntry = allRebarBeamHosts.FindInConfig(selectElements[0] as FamilyInstance);
             }
-            LinkWindow configWindow = new LinkWindow(allRebarBeamHosts, wt);
+            LinkWindow configWindow = new LinkWindow(allRebarBeamHosts, selectedEntry);
             configWindow.SetTitle(windowTitle);
 
             configWindow.BindWindowSettingsToFile("HostLinkWindowSettings.xml", true, true);
@@ -110,12 +110,12 @@ namespace SelreRia.Revit.ReinforcementTools
 
             //Get selected column if exists
             var selectElements = uiDoc.GetElementsFromSelection();
-            RebarHostAndConfigInfoVM wt = null;
+            RebarHostAndConfigInfoVM selectedEntry = null;
             if (selectElements.Count > 0 && selectElements[0] is FamilyInstance)
             {
-                wt = allRebarColumnHosts.FindInConfig(selectElements[0] as FamilyInstance);
+                selectedEntry = allRebarColumnHosts.FindInConfig(selectElements[0] as FamilyInstance);
             }
-            LinkWindow configWindow = new LinkWindow(allRebarColumnHosts, wt);
+            LinkWindow configWindow = new LinkWindow(allRebarColumnHosts, selectedEntry);
             configWindow.SetTitle(windowTitle);
 
             configWindow.BindWindowSettingsToFile("HostLinkWindowSettings.xml", true, true);

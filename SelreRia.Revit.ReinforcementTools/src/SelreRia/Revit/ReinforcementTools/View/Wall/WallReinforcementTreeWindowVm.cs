@@ -39,7 +39,7 @@ namespace SelreRia.Revit.ReinforcementTools.View.Wall
             {
                 // This runs after the view model is built, so the warnings inspect the converted
                 // settings rather than the raw configuration.
-                GetObjectRebarTypes(_reinfConfigVM);
+                ShowRebarResetWarnings(_reinfConfigVM);
             }
 
             // Tabs are built last because every tab binds its Data to parts of the finished view
@@ -347,9 +347,9 @@ namespace SelreRia.Revit.ReinforcementTools.View.Wall
         /// Warnings are raised for whatever object is passed in. The constructor passes the whole
         /// configuration view model.
         /// </summary>
-        private static void GetObjectRebarTypes(object propValue)
+        private static void ShowRebarResetWarnings(object configuration)
         {
-            RebarResetWarningService.ShowWarningsForConfiguration(propValue);
+            RebarResetWarningService.ShowWarningsForConfiguration(configuration);
         }
 
         /// <summary>
@@ -365,11 +365,11 @@ namespace SelreRia.Revit.ReinforcementTools.View.Wall
         /// </summary>
         public class Temp
         {
-            private CustomConfigBaseBase _from;
+            private CustomConfigBaseBase _configuration;
 
-            public Temp(CustomConfigBaseBase from)
+            public Temp(CustomConfigBaseBase configuration)
             {
-                _from = from;
+                _configuration = configuration;
             }
             public void CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
             {
@@ -379,7 +379,7 @@ namespace SelreRia.Revit.ReinforcementTools.View.Wall
                     // Items. The new items' starting index is not used.
                     foreach (var item in e.NewItems)
                     {
-                        _from.Items.Add(new CustomItemInConfig(item as FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model.CustomJoinItemWithType));
+                        _configuration.Items.Add(new CustomItemInConfig(item as FramingExtensions4D.Classes.Joins.CustomFramingJoins.Model.CustomJoinItemWithType));
                     }
                 }
                 else if (e.Action == NotifyCollectionChangedAction.Remove)
@@ -390,7 +390,7 @@ namespace SelreRia.Revit.ReinforcementTools.View.Wall
                     // source collection.
                     foreach (var item in e.OldItems)
                     {
-                        _from.Items.RemoveAt(e.OldStartingIndex);
+                        _configuration.Items.RemoveAt(e.OldStartingIndex);
                     }
                 }
             }
